@@ -4,7 +4,7 @@
  * measures a sample glyph once to fix the left and top offsets. GetBitMap and GetBuffer then
  * sample a fontSize×fontSize window starting at those offsets, so changing Font through the
  * property leaves the offsets as they were. GetBuffer packs that window into bytes, and the
- * GB2312, ASCII and custom-text exporters join one such block per character. Struct and byte
+ * GB2312, BIG5, ASCII and custom-text exporters join one such block per character. Struct and byte
  * marshalling helpers and a picture-to-character-art renderer share nothing with the rest but the
  * class.
  */
@@ -226,7 +226,7 @@ namespace FontTool
                     ret = new RectangleF(i * size + i * spaceat, j * size + j * spaceat, size, size);
                     // i is the x coordinate and j the y coordinate, so the grid is filled column
                     // by column from the glyph shifted by left and top.
-                    if (i < bitmap.Width && j < bitmap.Height && bitmap.GetPixel(i + left, j + top).ToArgb() != Color.Black.ToArgb())
+                    if (i + left < bitmap.Width && j + top < bitmap.Height && bitmap.GetPixel(i + left, j + top).ToArgb() != Color.Black.ToArgb())
                     {
                         g.FillRectangle(highBrush, ret);
                     }
@@ -240,8 +240,9 @@ namespace FontTool
         }
         /// <summary>
         /// Returns width*fontSize bytes, where width = ceil(fontSize/8). Size 12 gives a 24-byte
-        /// block and size 16 gives 32 bytes. A lit pixel sets bit (row % 8) of the current byte,
-        /// and the grid is also echoed to the console as filled and empty squares.
+        /// block and size 16 gives 32 bytes. Each row starts a new byte and a lit pixel sets bit
+        /// (column % 8), the leftmost in bit 0; the grid is also echoed to the console as filled
+        /// and empty squares.
         /// </summary>
         public byte[] GetBuffer(string str)
         {
@@ -259,17 +260,17 @@ namespace FontTool
                     // glyph image stay zero.
                     if (j + left < bitp.Width && i + top < bitp.Height && bitp.GetPixel(j + left, i + top).ToArgb() != Color.Black.ToArgb())
                     {
-                        buffer[bit] |= Convert.ToByte(Math.Pow(2, i % 8));
+                        buffer[bit] |= Convert.ToByte(Math.Pow(2, j % 8));
                         Console.Write("■");
                     }
                     else
                     {
                         Console.Write("□");
                     }
-                    // The byte index advances after columns 8, 16, … and once more at the row's
-                    // end. Size 16 therefore uses two bytes per row and size 24 three, which
-                    // matches width.
-                    if (j % 8 == 0 && j != 0)
+                    // The byte index advances after columns 7, 15, … but the row's last, and once
+                    // more at the row's end. Size 16 therefore uses two bytes per row and size 24
+                    // three, which matches width.
+                    if (j % 8 == 7 && j != fontSize - 1)
                         bit++;
                 }
                 bit++;
@@ -280,14 +281,14 @@ namespace FontTool
         }
 
         /// <summary>
-        /// Lead bytes run 0xA1–0xF7 (87 rows) and trail bytes 0xA0–0xFD (94 columns). Each pair is
+        /// Lead bytes run 0xA1–0xF7 (87 rows) and trail bytes 0xA1–0xFE (94 columns). Each pair is
         /// decoded with the gb2312 code page and yields one block, so the output holds 87*94 = 8178
         /// blocks in code order, even for pairs the code page leaves unmapped.
         /// </summary>
         public byte[] GetGb2312Buffer()
         {
             byte areaCode = 0xA1;
-            byte bitcode = 0xA0;
+            byte bitcode = 0xA1;
             List<byte> data = new List<byte>();
             string testChar;
             for (int j = 0; j < 87; j++)
@@ -299,6 +300,23 @@ namespace FontTool
                 }
             }
 
+            return data.ToArray();
+        }
+
+        /// <summary>
+        /// Lead bytes 0xA1–0xFE and trail bytes 0x40–0xFE, as PackFontForm.GetBig5Buffer walks them;
+        /// each pair is decoded with the big5 code page and yields one block, in code order.
+        /// </summary>
+        public byte[] GetBig5Buffer()
+        {
+            List<byte> data = new List<byte>();
+            for (int i = 0xA1; i <= 0xFE; i++)
+            {
+                for (int k = 0x40; k <= 0xFE; k++)
+                {
+                    data.AddRange(GetBuffer(Encoding.GetEncoding("big5").GetString(new byte[] { (byte)i, (byte)k })));
+                }
+            }
             return data.ToArray();
         }
 

@@ -133,7 +133,7 @@ namespace FontTool
                     ret = new RectangleF(i * size + i * spaceat, j * size + j * spaceat, size, size);
                     // i is x and j is y; the read is shifted by the offsets, the same way FontUtil
                     // samples glyphs.
-                    if (i < bmp.Width && j < bmp.Height && bmp.GetPixel(i + left, j + top).ToArgb() != Color.Black.ToArgb())
+                    if (i + left < bmp.Width && j + top < bmp.Height && bmp.GetPixel(i + left, j + top).ToArgb() != Color.Black.ToArgb())
                     {
                         g.FillRectangle(highBrush, ret);
                     }

@@ -30,10 +30,10 @@ namespace FontTool
             InitParameter();
 
             string fontPath = Environment.GetEnvironmentVariable("windir") + "\\Fonts";
-            GetFont(File.ReadAllBytes(@"C:\Windows\Fonts\simsun.ttc"));
+            GetFont(File.ReadAllBytes(fontPath + "\\simsun.ttc"));
         }
 
-        public string GetFont(byte[] buffer)
+        public static string GetFont(byte[] buffer)
         {
             PrivateFontCollection bak = new PrivateFontCollection();
             IntPtr ptrData =
@@ -160,6 +160,7 @@ namespace FontTool
                         contBuffer = fontUtil.GetGb2312Buffer();
                         break;
                     case (byte)EncodType.BIG5:
+                        contBuffer = fontUtil.GetBig5Buffer();
                         break;
 
                 }
@@ -175,7 +176,7 @@ namespace FontTool
 
             allList.AddRange(FontUtil.StructToBytes(fontInfo));
 
-            if (fontInfo.encode != (byte)EncodType.ASCII)
+            if (!isAllChar)
                 allList.AddRange(Encoding.Default.GetBytes(userStr));
 
             allList.AddRange(contBuffer);

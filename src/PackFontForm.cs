@@ -57,7 +57,7 @@ namespace FontTool
             UpdateLogInfo("unicode_max:" + font.FontDesc.unicode_max);
             UpdateLogInfo("unicode_min:" + font.FontDesc.unicode_min);
             UpdateLogInfo("unicode_offset:" + font.FontDesc.unicode_offset);
-            ATKControl.StructModel.charDesc charDesc = (ATKControl.StructModel.charDesc)ATKControl.ConvertStruct.BytesToStuct(font.BitDataBuffer, typeof(ATKControl.StructModel.charDesc));
+            ATKControl.StructModel.charDesc charDesc = (ATKControl.StructModel.charDesc)FontUtil.BytesToStuct(font.BitDataBuffer, typeof(ATKControl.StructModel.charDesc));
             UpdateLogInfo("adv_w:" + charDesc.adv_w);
             UpdateLogInfo("box_h:" + charDesc.box_h);
             UpdateLogInfo("box_w:" + charDesc.box_w);

@@ -14,27 +14,33 @@ namespace FontTool
         FontDesc fontDesc;
 
         Font font;
+        Font logoFont;
         bool bpp;
+        bool allCache;
         char[] charList;
         uint[] bitbmp_list;
 
-        public PackFontTest(string str, bool bpp, Font font)
+        public PackFontTest(string str, bool bpp, Font font, Font logoFont = null, bool? allCache = null)
         {
-            this.str = str.Replace("\r", "").Replace("\n", "").Replace(" ", "").Replace("\t", "");
+            this.str = str.Replace("\r", "").Replace("\n", "");
             this.font = font;
+            this.logoFont = logoFont;
             this.bpp = bpp;
 
             fontDesc = new FontDesc();
-            fontDesc.bpp = Convert.ToByte(bpp ? 0 : 1);
+            fontDesc.bpp = Convert.ToByte(bpp ? 4 : 1);
 
-            fontDesc.num = Convert.ToUInt32(this.str.Length);
+            fontDesc.num = Convert.ToUInt32(this.str.Distinct().Count());
 
-            charList = this.str.ToArray();
+            charList = this.str.Distinct().ToArray();
 
             fontDesc.unicode_max = charList.Max();
             fontDesc.unicode_min = charList.Min();
+            fontDesc.line_height = Convert.ToUInt16(font.Height);
+            fontDesc.base_line = Convert.ToUInt16(font.Size * font.FontFamily.GetCellAscent(font.Style) / font.FontFamily.GetEmHeight(font.Style));
             Array.Sort(charList);
-            if (charList.Length > 1000)
+            this.allCache = allCache ?? charList.Length > 1000;
+            if (this.allCache)
                 bitbmp_list = new uint[(charList.Max() - charList.Min()) + 1];
             else
                 bitbmp_list = new uint[charList.Length];
@@ -60,6 +66,8 @@ namespace FontTool
             byte[] oneCharbuffer;//单字符数据
             uint charOfs = Convert.ToUInt32(ConvertStruct.getStuctSize(typeof(FontDesc))
                 + charList.Length * 2 + bitbmp_list.Length * 4);
+            fontDesc.unicode_offset = ConvertStruct.getStuctSizeU(typeof(FontDesc));
+            fontDesc.bitbmp_offset = fontDesc.unicode_offset + Convert.ToUInt32(charList.Length * 2);
 
 
             for (int i = 0; i < charList.Count(); i++)
@@ -75,7 +83,7 @@ namespace FontTool
 
                 charOfs = charOfs + ConvertStruct.getStuctSizeU(typeof(charDesc));
 
-                if (charList.Length > 1000)
+                if (allCache)
                     bitbmp_list[charList[i] - fontDesc.unicode_min] = charOfs;
                 else
                     bitbmp_list[i] = charOfs;
@@ -85,7 +93,7 @@ namespace FontTool
 
             List<byte> fileList = new List<byte>();
 
-            fileList.AddRange(ConvertStruct.StructToBytes(fontDesc));
+            fileList.AddRange(FontUtil.StructToBytes(fontDesc));
             fileList.AddRange(Encoding.Unicode.GetBytes(charList));
             fileList.AddRange(BufferUtil.UintArrarToBuffer(bitbmp_list));
             fileList.AddRange(charBuffer);
@@ -105,7 +113,7 @@ namespace FontTool
 
             desc = CalculationCharOffset(bmp);
 
-            byte[] oneCharbuffer = new byte[(desc.box_h) * (desc.box_w + 7) / 8];
+            byte[] oneCharbuffer = new byte[(desc.box_h) * ((desc.box_w + 7) / 8)];
             int actionIndex = 0;
             Color color;
             int gray = 0;
@@ -115,12 +123,12 @@ namespace FontTool
                 for (int x = desc.ofs_x; x < desc.box_w + desc.ofs_x; x++)
                 {
                     color = bmp.GetPixel(x, y);
-                    if (color != Color.Black)
-                        oneCharbuffer[actionIndex] |= Convert.ToByte( Math.Pow(2, x % 8));
+                    if (color.ToArgb() != Color.Black.ToArgb())
+                        oneCharbuffer[actionIndex] |= Convert.ToByte( Math.Pow(2, (x - desc.ofs_x) % 8));
 
 
-                    //换行
-                    if (x % 8 == 0 && x != 0)
+                    //满一字节或行尾换到下一字节
+                    if ((x - desc.ofs_x) % 8 == 7 || x == desc.box_w + desc.ofs_x - 1)
                         actionIndex++;
 
                 }
@@ -141,7 +149,7 @@ namespace FontTool
 
             desc = CalculationCharOffset(bmp);
 
-            byte[] oneCharbuffer = new byte[(desc.box_h) * (desc.box_w + 1) / 2];
+            byte[] oneCharbuffer = new byte[(desc.box_h) * ((desc.box_w + 1) / 2)];
             int actionIndex = 0;
             Color color;
             int gray = 0;
@@ -151,21 +159,21 @@ namespace FontTool
                 for (int x = desc.ofs_x; x < desc.box_w + desc.ofs_x; x++)
                 {
                     color = bmp.GetPixel(x, y);    
-                    if (color != Color.Black)
+                    if (color.ToArgb() != Color.Black.ToArgb())
                     {
                         gray = Convert.ToInt32(color.R * 0.30 + color.G * 0.59 + color.B * 0.11)/16;
 
                         Console.WriteLine("颜色" + gray);
 
-                        if (x % 2 > 0)
+                        if ((x - desc.ofs_x) % 2 > 0)
                             oneCharbuffer[actionIndex] |= Convert.ToByte((gray << 4));  
                         else
                             oneCharbuffer[actionIndex] |= Convert.ToByte(gray);
 
                     }
 
-                    //换行
-                    if (x % 2 == 0 && x != 0)
+                    //满一字节或行尾换到下一字节
+                    if ((x - desc.ofs_x) % 2 == 1 || x == desc.box_w + desc.ofs_x - 1)
                         actionIndex++;
 
                 }
@@ -182,6 +190,8 @@ namespace FontTool
         /// <returns></returns>
         public Bitmap GetStrImage(char c, Font font)
         {
+            if (logoFont != null && c >= '\uF000' && c <= '\uF8FF')
+                font = logoFont;
             Bitmap bmp = new Bitmap(1, 1);
             Graphics g = Graphics.FromImage(bmp);
 
@@ -212,39 +222,42 @@ namespace FontTool
             //计算偏移值
             for (int i = 0; i < bmp.Width; i++)
             {
-                left++;
                 if (CheckBitmapCol(bmp, i))
                 {
                     break;
                 }
+                left++;
             }
             for (int i = bmp.Width - 1; i > 0; i--)
             {
-                right++;
                 if (CheckBitmapCol(bmp, i))
                 {
                     break;
                 }
+                right++;
             }
             for (int i = 0; i < bmp.Height; i++)
             {
-                top++;
                 if (CheckBitmapRow(bmp, i))
                 {
                     break;
                 }
+                top++;
             }
 
             for (int i = bmp.Height - 1; i > 0; i--)
             {
-                bottom++;
                 if (CheckBitmapRow(bmp, i))
                 {
                     break;
                 }
+                bottom++;
             }
 
             desc.adv_w = Convert.ToByte(bmp.Width);
+            //无墨迹(空格): 框为 0×0
+            if (left == bmp.Width)
+                return desc;
 
             desc.box_w = Convert.ToByte(bmp.Width - left - right);
             desc.box_h = Convert.ToByte(bmp.Height - top - bottom);
