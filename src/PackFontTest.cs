@@ -22,7 +22,7 @@ namespace FontTool
 
         public PackFontTest(string str, bool bpp, Font font, Font logoFont = null, bool? allCache = null)
         {
-            this.str = str.Replace("\r", "").Replace("\n", "");
+            this.str = new string(str.Replace("\r", "").Replace("\n", "").Distinct().ToArray());
             this.font = font;
             this.logoFont = logoFont;
             this.bpp = bpp;
@@ -30,9 +30,9 @@ namespace FontTool
             fontDesc = new FontDesc();
             fontDesc.bpp = Convert.ToByte(bpp ? 4 : 1);
 
-            fontDesc.num = Convert.ToUInt32(this.str.Distinct().Count());
+            fontDesc.num = Convert.ToUInt32(this.str.Length);
 
-            charList = this.str.Distinct().ToArray();
+            charList = this.str.ToArray();
 
             fontDesc.unicode_max = charList.Max();
             fontDesc.unicode_min = charList.Min();
