@@ -65,7 +65,7 @@ namespace FontTool
             Bitmap bitmap = new Bitmap(1, 1);
             Graphics graphics = Graphics.FromImage(bitmap);
             SizeF size = graphics.MeasureString(hz, font);
-            bitmap = new Bitmap(Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
+            bitmap = new Bitmap(Math.Max(1, Convert.ToInt32(size.Width)), Convert.ToInt32(size.Height));
             graphics = Graphics.FromImage(bitmap);
             graphics.Clear(Color.Black);
             graphics.DrawString(hz, font, new SolidBrush(Color.White), new PointF(0, 0));

@@ -372,9 +372,9 @@ namespace FontTool
                     list.AddRange(Encoding.GetEncoding("shift_jis").GetChars(new byte[] { (byte)(head1), (byte)(head2) }));
                 }
             }
-            head1 = 0x40;
+            head1 = 0x81;
             head2 = 0x80;
-            for (; head1 <= 0x7e; head1++)
+            for (; head1 <= 0x9f; head1++)
             {
                 for (; head2 <= 0xfc; head2++)
                 {

@@ -10,7 +10,7 @@ namespace FontTool.Tests
 {
     /// <summary>
     /// Points %windir% and Mono's registry at the repository's Windows stand-ins, as run.sh does.
-    /// MONO_IOMAP=all comes from the test command, since Mono reads it only at start.
+    /// MONO_IOMAP=all and the locale zh_CN.GBK come from the test command, since Mono reads them only at start.
     /// </summary>
     static class Host
     {

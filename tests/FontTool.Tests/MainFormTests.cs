@@ -129,7 +129,8 @@ namespace FontTool.Tests
             {
                 byte[] file = Generate(form, EncodType.GB2312, CharRange.UESR_CHAR, "永A国");
                 FontInfo info = (FontInfo)FontUtil.BytesToStuct(file, typeof(FontInfo));
-                byte[] index = Encoding.Default.GetBytes("永A国");
+                // Chinese Windows' code page, which the zh_CN.GBK stand-in gives Encoding.Default.
+                byte[] index = Encoding.GetEncoding("gb2312").GetBytes("永A国");
                 Assert.Equal(new object[] { (byte)1, (ushort)16, (ushort)index.Length, 96u }, new object[] { info.encode, info.height, info.indexLen, info.size });
                 Assert.Equal(10 + index.Length + 96, file.Length);
                 Assert.Equal(index, file.Skip(10).Take(index.Length));
@@ -142,6 +143,13 @@ namespace FontTool.Tests
                 Assert.Equal(new object[] { (byte)2, (ushort)0, 94u * 191 * 32 }, new object[] { info.encode, info.indexLen, info.size });
                 Assert.Equal(10 + 94 * 191 * 32, file.Length);
                 Assert.Equal(new FontUtil(Droid).GetBuffer("一"), file.Skip(10 + (0xA4 - 0xA1) * 191 * 32).Take(32));
+            }
+            // ASCII holds codes 0, 10 and 13, which draw nothing.
+            using (MainForm form = Open())
+            {
+                byte[] file = Generate(form, EncodType.ASCII, CharRange.ALL_CHAR, "永");
+                Assert.Equal(10 + 127 * 32, file.Length);
+                Assert.Equal(new FontUtil(Droid).GetBuffer("A"), file.Skip(10 + 65 * 32).Take(32));
             }
         }
     }

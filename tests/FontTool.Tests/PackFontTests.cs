@@ -90,6 +90,20 @@ namespace FontTool.Tests
             }
         }
 
+        // Shift_JIS rows 0x81–0x9F run their trail bytes up to 0xFC: hiragana and the katakana from ム.
+        [Fact]
+        public void ShiftJisSetHoldsHiraganaAndKatakana()
+        {
+            using (PackFontForm form = new PackFontForm())
+            {
+                form.Show();
+                Host.Find<Button>(form, "btn_shift_jis").PerformClick();
+                string text = Host.Find<RichTextBox>(form, "rtb_PackText").Text;
+                Assert.Contains("あ", text);
+                Assert.Contains("ム", text);
+            }
+        }
+
         // 生成字库 with 永A 国 in Droid Sans Fallback at 16 px, no 抗锯齿 and no 全缓存, read back.
         [Fact]
         public void PackedFileReadsBackAsItsCharacters()
