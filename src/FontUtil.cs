@@ -1,9 +1,9 @@
 /*
  * Renders one character white on black into a bitmap sized by GDI+ string measurement, then reads
  * it pixel by pixel, where any pixel that is not exactly black counts as lit. The constructor
- * measures a sample glyph once to fix the left and top offsets. GetBitMap and GetBuffer then
- * sample a fontSize×fontSize window starting at those offsets, so changing Font through the
- * property leaves the offsets as they were. GetBuffer packs that window into bytes, and the
+ * measures a sample glyph to fix the left and top offsets. GetBitMap and GetBuffer then
+ * sample a fontSize×fontSize window starting at those offsets, and setting Font through the
+ * property measures them again for the new font. GetBuffer packs that window into bytes, and the
  * GB2312, BIG5, ASCII and custom-text exporters join one such block per character. Struct and byte
  * marshalling helpers and a picture-to-character-art renderer share nothing with the rest but the
  * class.
@@ -33,6 +33,7 @@ namespace FontTool
             set
             {
                 font = value;
+                GetOffset();
             }
         }
         /// <summary>
@@ -49,7 +50,7 @@ namespace FontTool
         public FontUtil(Font font)
         {
             this.font = font;
-            // Offsets are computed only here, from the constructor's font.
+            // Offsets are computed here and whenever Font is set.
             GetOffset();
         }
             /// <summary>
@@ -65,10 +66,15 @@ namespace FontTool
             Bitmap bitmap = new Bitmap(1, 1);
             Graphics graphics = Graphics.FromImage(bitmap);
             SizeF size = graphics.MeasureString(hz, font);
+            graphics.Dispose();
+            bitmap.Dispose();
             bitmap = new Bitmap(Math.Max(1, Convert.ToInt32(size.Width)), Convert.ToInt32(size.Height));
             graphics = Graphics.FromImage(bitmap);
             graphics.Clear(Color.Black);
-            graphics.DrawString(hz, font, new SolidBrush(Color.White), new PointF(0, 0));
+            SolidBrush brush = new SolidBrush(Color.White);
+            graphics.DrawString(hz, font, brush, new PointF(0, 0));
+            brush.Dispose();
+            graphics.Dispose();
             return bitmap;
         }
 
@@ -174,6 +180,7 @@ namespace FontTool
             // below. Subtracting the extra height and halving splits the margin. Example: Height
             // 28, size 24, top 5, bottom 3 gives 4 - (6 - 4)/2 = 3.
             top = Convert.ToInt32(top - 1 - ((top + bottom - 2) - (bp.Height - font.Size)) / 2.0f);
+            bp.Dispose();
         }
 
         /// <summary>
@@ -276,6 +283,7 @@ namespace FontTool
                 bit++;
                 Console.Write("\r\n");
             }
+            bitp.Dispose();
 
             return buffer;
         }

@@ -143,6 +143,10 @@ namespace FontTool
                     }
                 }
             }
+            bmp.Dispose();
+            brush.Dispose();
+            highBrush.Dispose();
+            lowBrush.Dispose();
         }
 
 
@@ -155,11 +159,16 @@ namespace FontTool
             Bitmap bitmap = new Bitmap(1, 1);
             Graphics graphics = Graphics.FromImage(bitmap);
             SizeF size = graphics.MeasureString(hz, font);
+            graphics.Dispose();
+            bitmap.Dispose();
             //根据测量出来字符串的宽和高创建图片
             bitmap = new Bitmap(Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
             graphics = Graphics.FromImage(bitmap);
             graphics.Clear(Color.Black);
-            graphics.DrawString(hz, font, new SolidBrush(Color.White), new PointF(0, 0));
+            SolidBrush brush = new SolidBrush(Color.White);
+            graphics.DrawString(hz, font, brush, new PointF(0, 0));
+            brush.Dispose();
+            graphics.Dispose();
             return bitmap;
         }
 
@@ -217,6 +226,7 @@ namespace FontTool
             System.Console.WriteLine("空白宽度" + (bp.Width - font.Size).ToString());
             System.Console.WriteLine("空白高度" + (bp.Height - font.Size).ToString());
             System.Console.WriteLine("GetOffsetleft: "+left.ToString()+"right:"+right.ToString()+"top:"+top.ToString()+"bottom"+bottom.ToString());
+            bp.Dispose();
         }
 
         public static bool CheckBitmapRow(Bitmap src,  int row)
@@ -261,9 +271,11 @@ namespace FontTool
             {
                 Font ft = new Font(oldFont.FontFamily.Name, nFontSize);
                 realSize = g.MeasureString(P_String, ft).ToSize();//测量字符串大小
+                ft.Dispose();
                 nFontSize += 0.1f;
             } while (realSize.Height <= s.Height);
             g.Dispose();
+            b.Dispose();
             if (oldFont.Bold)
             {
                 //粗体

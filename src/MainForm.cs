@@ -36,12 +36,18 @@ namespace FontTool
         public static string GetFont(byte[] buffer)
         {
             PrivateFontCollection bak = new PrivateFontCollection();
+            // 固定数组, 字体集合用完前不让 GC 移动它
+            System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(buffer, System.Runtime.InteropServices.GCHandleType.Pinned);
             IntPtr ptrData =
             System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0);
             bak.AddMemoryFont(ptrData, Convert.ToInt32(buffer.Length));
             Font tempFont = new Font(bak.Families[0], 10);
             FontFamily ff = tempFont.FontFamily;
-            return ff.Name;
+            string name = ff.Name;
+            tempFont.Dispose();
+            bak.Dispose();
+            handle.Free();
+            return name;
         }
 
 
@@ -99,6 +105,9 @@ namespace FontTool
         // 生成字符库
         private void btn_Generate_Click(object sender, EventArgs e)
         {
+            // 上一次生成还在进行
+            if (bg_Generate.IsBusy)
+                return;
             FontStyle style = FontStyle.Regular;
             if (cb_Bold.Checked)
             {
@@ -138,7 +147,7 @@ namespace FontTool
         private void bg_Generate_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Console.WriteLine("执行结束");
-            MessageBox.Show("完成");
+            MessageBox.Show(e.Error == null ? "完成" : e.Error.Message);
         }
 
         /// <summary>

@@ -134,6 +134,7 @@ namespace FontTool
                 }
 
             }
+            bmp.Dispose();
             return oneCharbuffer;
         }
 
@@ -179,6 +180,7 @@ namespace FontTool
                 }
 
             }
+            bmp.Dispose();
             return oneCharbuffer;
         }
 
@@ -196,11 +198,16 @@ namespace FontTool
             Graphics g = Graphics.FromImage(bmp);
 
             SizeF size = g.MeasureString(c.ToString(), font);
+            g.Dispose();
+            bmp.Dispose();
             bmp = new Bitmap(Convert.ToInt32(size.Width), Convert.ToInt32(size.Height));
             g = Graphics.FromImage(bmp);
 
             g.Clear(Color.Black);
-            g.DrawString(c.ToString(), font, new SolidBrush(Color.White), new PointF(0, 0));
+            SolidBrush brush = new SolidBrush(Color.White);
+            g.DrawString(c.ToString(), font, brush, new PointF(0, 0));
+            brush.Dispose();
+            g.Dispose();
 
             return bmp;
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,29 +33,59 @@ namespace FontTool.Tests
         }
 
         /// <summary>
-        /// Stands for the window's message loop: takes the worker's completion, which would show 完成.
+        /// Stands for the window's message loop: takes the worker's completion, which shows 完成.
         /// </summary>
         class Completion : SynchronizationContext
         {
             public readonly ManualResetEvent Posted = new ManualResetEvent(false);
+            SendOrPostCallback callback;
+            object state;
             public override void Post(SendOrPostCallback d, object state)
             {
+                callback = d;
+                this.state = state;
                 Posted.Set();
+            }
+
+            /// <summary>
+            /// Runs the completion and returns the text of the message box it shows, closing it.
+            /// </summary>
+            public string Shown()
+            {
+                string text = null;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                };
+                timer.Start();
+                callback(state);
+                return text;
             }
         }
 
-        static byte[] Generate(MainForm form, EncodType encode, CharRange range, string text)
+        static Completion Start(MainForm form, EncodType encode, CharRange range, string text)
         {
             Host.Find<ComboBox>(form, "cmb_encodType").SelectedItem = encode;
             Host.Find<ComboBox>(form, "cmb_CharType").SelectedItem = range;
             Host.Find<TextBox>(form, "txb_testStr").Text = text;
-            File.Delete("123.zk");
             Completion completion = new Completion();
             SynchronizationContext old = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(completion);
             Host.Find<Button>(form, "btn_Generate").PerformClick();
             SynchronizationContext.SetSynchronizationContext(old);
-            Assert.True(completion.Posted.WaitOne(TimeSpan.FromMinutes(3)));
+            return completion;
+        }
+
+        static byte[] Generate(MainForm form, EncodType encode, CharRange range, string text)
+        {
+            File.Delete("123.zk");
+            Assert.True(Start(form, encode, range, text).Posted.WaitOne(TimeSpan.FromMinutes(3)));
             return File.ReadAllBytes("123.zk");
         }
 
@@ -110,6 +141,11 @@ namespace FontTool.Tests
                       where Bit(blocks, 1, x, y) select new Point(x, y);
             Point shift = new Point(ink.Min(p => p.X) - lit.Min(p => p.X), ink.Min(p => p.Y) - lit.Min(p => p.Y));
             Assert.Equal(ink, lit.Select(p => new Point(p.X + shift.X, p.Y + shift.Y)));
+
+            // A font set through Font is sampled at its own offsets.
+            Font large = new Font("Droid Sans Fallback", 24, FontStyle.Regular, GraphicsUnit.Pixel);
+            util.Font = large;
+            Assert.Equal(new FontUtil(large).GetBuffer("永"), util.GetBuffer("永"));
         }
 
         [Fact]
@@ -150,6 +186,28 @@ namespace FontTool.Tests
                 byte[] file = Generate(form, EncodType.ASCII, CharRange.ALL_CHAR, "永");
                 Assert.Equal(10 + 127 * 32, file.Length);
                 Assert.Equal(new FontUtil(Droid).GetBuffer("A"), file.Skip(10 + 65 * 32).Take(32));
+            }
+        }
+
+        // 生成点阵字库文件 runs one export at a time, and an export that fails is not reported as 完成.
+        [Fact]
+        public void GenerateAgainWhileBusyAndFailedExport()
+        {
+            File.Delete("123.zk");
+            Directory.CreateDirectory("123.zk");
+            try
+            {
+                using (MainForm form = Open())
+                {
+                    Completion completion = Start(form, EncodType.ASCII, CharRange.ALL_CHAR, "永");
+                    Host.Find<Button>(form, "btn_Generate").PerformClick();
+                    Assert.True(completion.Posted.WaitOne(TimeSpan.FromMinutes(3)));
+                    Assert.Contains("123.zk", completion.Shown());
+                }
+            }
+            finally
+            {
+                Directory.Delete("123.zk");
             }
         }
     }
