@@ -257,8 +257,7 @@ namespace FontTool
             int width = (fontSize + 7) / 8;
             byte[] buffer = new byte[width * fontSize];
             Bitmap bitp = GetStrImage(str, font);
-            // bit is the running byte index into buffer, not a bit position.
-            int bit = 0;
+            int byteIndex = 0;
             for (int i = 0; i < fontSize; i++)
             {
                 for (int j = 0; j < fontSize; j++)
@@ -267,7 +266,7 @@ namespace FontTool
                     // glyph image stay zero.
                     if (j + left < bitp.Width && i + top < bitp.Height && bitp.GetPixel(j + left, i + top).ToArgb() != Color.Black.ToArgb())
                     {
-                        buffer[bit] |= Convert.ToByte(Math.Pow(2, j % 8));
+                        buffer[byteIndex] |= Convert.ToByte(Math.Pow(2, j % 8));
                         Console.Write("■");
                     }
                     else
@@ -278,9 +277,9 @@ namespace FontTool
                     // more at the row's end. Size 16 therefore uses two bytes per row and size 24
                     // three, which matches width.
                     if (j % 8 == 7 && j != fontSize - 1)
-                        bit++;
+                        byteIndex++;
                 }
-                bit++;
+                byteIndex++;
                 Console.Write("\r\n");
             }
             bitp.Dispose();

@@ -114,7 +114,7 @@ namespace FontTool
             desc = CalculationCharOffset(bmp);
 
             byte[] oneCharbuffer = new byte[(desc.box_h) * ((desc.box_w + 7) / 8)];
-            int actionIndex = 0;
+            int byteIndex = 0;
             Color color;
             int gray = 0;
 
@@ -124,12 +124,12 @@ namespace FontTool
                 {
                     color = bmp.GetPixel(x, y);
                     if (color.ToArgb() != Color.Black.ToArgb())
-                        oneCharbuffer[actionIndex] |= Convert.ToByte( Math.Pow(2, (x - desc.ofs_x) % 8));
+                        oneCharbuffer[byteIndex] |= Convert.ToByte( Math.Pow(2, (x - desc.ofs_x) % 8));
 
 
                     //满一字节或行尾换到下一字节
                     if ((x - desc.ofs_x) % 8 == 7 || x == desc.box_w + desc.ofs_x - 1)
-                        actionIndex++;
+                        byteIndex++;
 
                 }
 
@@ -151,7 +151,7 @@ namespace FontTool
             desc = CalculationCharOffset(bmp);
 
             byte[] oneCharbuffer = new byte[(desc.box_h) * ((desc.box_w + 1) / 2)];
-            int actionIndex = 0;
+            int byteIndex = 0;
             Color color;
             int gray = 0;
 
@@ -167,15 +167,15 @@ namespace FontTool
                         Console.WriteLine("颜色" + gray);
 
                         if ((x - desc.ofs_x) % 2 > 0)
-                            oneCharbuffer[actionIndex] |= Convert.ToByte((gray << 4));  
+                            oneCharbuffer[byteIndex] |= Convert.ToByte((gray << 4));  
                         else
-                            oneCharbuffer[actionIndex] |= Convert.ToByte(gray);
+                            oneCharbuffer[byteIndex] |= Convert.ToByte(gray);
 
                     }
 
                     //满一字节或行尾换到下一字节
                     if ((x - desc.ofs_x) % 2 == 1 || x == desc.box_w + desc.ofs_x - 1)
-                        actionIndex++;
+                        byteIndex++;
 
                 }
 
