@@ -432,11 +432,11 @@ namespace FontTool
         /// <param name="rowSize">长度</param>
         /// <param name="colSize">宽度</param>
         /// <param name="type">1数字 2中文 其他是默认字符 </param>
-        /// <param name="saveplath">保存路径</param>
-        public static void Generate5(Bitmap bitmap, int rowSize, int colSize, int type, string saveplath)
+        /// <param name="savePath">保存路径</param>
+        public static void GenerateCharArt(Bitmap bitmap, int rowSize, int colSize, int type, string savePath)
         {
             // The static lock makes calls from several threads draw one at a time.
-            lock (obj)
+            lock (charArtLock)
             {
                 // Cells go onto a fixed 1920×1080 white canvas on a 20-pixel pitch, which leaves
                 // room for 96 columns and 54 rows. The first row starts at x=2 and later rows at
@@ -516,10 +516,10 @@ namespace FontTool
                 }
                 try
                 {
-                    // The canvas is saved as a copy to saveplath. Exceptions from Save propagate
+                    // The canvas is saved as a copy to savePath. Exceptions from Save propagate
                     // to the caller unchanged.
                     Bitmap bmp1 = new Bitmap(bmp);
-                    bmp1.Save(saveplath);
+                    bmp1.Save(savePath);
                     bmp1.Dispose();
                     
                 }
@@ -533,8 +533,8 @@ namespace FontTool
             }
         }
         /// <summary>
-        /// Lock object for Generate5; being static, it covers every caller.
+        /// Lock object for GenerateCharArt; being static, it covers every caller.
         /// </summary>
-        static object obj = new object();//上锁测试
+        static object charArtLock = new object();//上锁测试
     }
 }
