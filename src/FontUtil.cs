@@ -61,7 +61,6 @@ namespace FontTool
             /// </summary>
             public Bitmap GetStrImage(string hz, Font font)
         {
-            float fontSize = font.Size;
             hz = hz[0].ToString();
             Bitmap bitmap = new Bitmap(1, 1);
             Graphics graphics = Graphics.FromImage(bitmap);
@@ -128,7 +127,6 @@ namespace FontTool
             // sides to find where its ink starts.
             string hz = "永";
             Bitmap bp = GetStrImage(hz, font);
-            float fontSize = font.Size;
             //从左往右遇到黑色
             left = 0;
             // Each scan counts lines up to and including the first one with ink, so ink first
@@ -351,10 +349,9 @@ namespace FontTool
         public byte[] GetUserBuffer(string str)
         {
             List<byte> data = new List<byte>();
-            string cstrt = str;
-            for (int i = 0; i < cstrt.Length; i++)
+            for (int i = 0; i < str.Length; i++)
             {
-                char c = cstrt[i];
+                char c = str[i];
                 data.AddRange(GetBuffer(c.ToString()));
             }
             return data.ToArray();
@@ -485,7 +482,7 @@ namespace FontTool
                                     Color pixelColor = bitmap.GetPixel(colTmp + l, rowTmp + k);
                                     grayTmp += pixelColor.GetBrightness();//这是把颜色转换成亮度
                                 }
-                                catch (ArgumentOutOfRangeException e)
+                                catch (ArgumentOutOfRangeException)
                                 {
                                     grayTmp += 0;
                                 }

@@ -120,8 +120,8 @@ namespace FontTool
             int spaceat = 2;
             int fontSize = Convert.ToInt32(font.Size);
             // The control resizes itself to fit the grid: size 16 gives 128×128 pixels.
-            this.Width = Convert.ToInt32(font.Size) * (size+spaceat);
-            this.Height = Convert.ToInt32(font.Size) * (size + spaceat);
+            this.Width = fontSize * (size + spaceat);
+            this.Height = fontSize * (size + spaceat);
             System.Console.WriteLine("图片宽" + bmp.Width.ToString() + "图片高度" + bmp.Height.ToString());
             RectangleF ret;
             SolidBrush highBrush = new SolidBrush(Color.FromArgb(156, 224, 239));
@@ -152,7 +152,6 @@ namespace FontTool
 
         public Bitmap GetStrImage(string hz, Font font)
         {
-            float fontSize = font.Size;
             // An empty string throws IndexOutOfRangeException here; only the first character is
             // measured and drawn.
             hz = hz[0].ToString();
@@ -177,7 +176,6 @@ namespace FontTool
         {
             string hz = "永";
             Bitmap bp = GetStrImage(hz, font);
-            float fontSize = font.Size;
             //从左往右遇到黑色
             left = 0;
             for (int i = 0; i < bp.Width; i++)

@@ -40,10 +40,9 @@ namespace FontTool
             System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(buffer, System.Runtime.InteropServices.GCHandleType.Pinned);
             IntPtr ptrData =
             System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0);
-            bak.AddMemoryFont(ptrData, Convert.ToInt32(buffer.Length));
+            bak.AddMemoryFont(ptrData, buffer.Length);
             Font tempFont = new Font(bak.Families[0], 10);
-            FontFamily ff = tempFont.FontFamily;
-            string name = ff.Name;
+            string name = tempFont.FontFamily.Name;
             tempFont.Dispose();
             bak.Dispose();
             handle.Free();
@@ -91,7 +90,7 @@ namespace FontTool
             {
                 style = FontStyle.Bold;
             }
-            Font font = new Font(cmb_Font.Text.ToString(), (float)nud_FontSize.Value, style, GraphicsUnit.Pixel);
+            Font font = new Font(cmb_Font.Text, (float)nud_FontSize.Value, style, GraphicsUnit.Pixel);
 
             //显示
             lattictFontShow1.RefreshFont(txb_testStr.Text, font);
@@ -114,7 +113,7 @@ namespace FontTool
                 style = FontStyle.Bold;
             }
 
-            Font font = new Font(cmb_Font.Text.ToString(), (float)nud_FontSize.Value, style, GraphicsUnit.Pixel);
+            Font font = new Font(cmb_Font.Text, (float)nud_FontSize.Value, style, GraphicsUnit.Pixel);
             fontUtil = new FontUtil(font);
 
             // 获取配置参数

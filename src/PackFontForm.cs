@@ -333,7 +333,7 @@ namespace FontTool
                 for (int k = 0x40; k <= 0xfe; k++)
                 {
                     if (k == 0x7f) continue;
-                    list.AddRange(Encoding.GetEncoding("gb2312").GetChars(new byte[] { (byte)(i), (byte)(k) }));
+                    list.AddRange(Encoding.GetEncoding("gb2312").GetChars(new byte[] { i, (byte)(k) }));
                 }
             }
             return list;
@@ -350,7 +350,7 @@ namespace FontTool
             {
                 for (int k = 0x40; k <= 0xfe; k++)
                 {
-                    list.AddRange(Encoding.GetEncoding("big5").GetChars(new byte[] { (byte)(i), (byte)(k) }));
+                    list.AddRange(Encoding.GetEncoding("big5").GetChars(new byte[] { i, (byte)(k) }));
                 }
             }
             return list;
@@ -369,7 +369,7 @@ namespace FontTool
             {
                 for (head2 = 0x40; head2 <= 0x7e; head2++ )
                 {
-                    list.AddRange(Encoding.GetEncoding("shift_jis").GetChars(new byte[] { (byte)(head1), (byte)(head2) }));
+                    list.AddRange(Encoding.GetEncoding("shift_jis").GetChars(new byte[] { head1, head2 }));
                 }
             }
             head1 = 0x81;
@@ -378,7 +378,7 @@ namespace FontTool
             {
                 for (; head2 <= 0xfc; head2++)
                 {
-                    list.AddRange(Encoding.GetEncoding("shift_jis").GetChars(new byte[] { (byte)(head1), (byte)(head2) }));
+                    list.AddRange(Encoding.GetEncoding("shift_jis").GetChars(new byte[] { head1, head2 }));
                 }
                 head2 = 0x40;
             }

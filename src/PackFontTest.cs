@@ -48,7 +48,7 @@ namespace FontTool
 
             charDesc desc = new charDesc();
 
-            byte[] testBuffer = GetCharBufferBpp('撒', ref desc);
+            GetCharBufferBpp('撒', ref desc);
 
             Console.WriteLine("PackFont");
         }
@@ -116,7 +116,6 @@ namespace FontTool
             byte[] oneCharbuffer = new byte[(desc.box_h) * ((desc.box_w + 7) / 8)];
             int byteIndex = 0;
             Color color;
-            int gray = 0;
 
             for (int y = desc.ofs_y; y < desc.box_h + desc.ofs_y; y++)
             {
