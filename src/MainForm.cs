@@ -35,16 +35,16 @@ namespace FontTool
 
         public static string GetFont(byte[] buffer)
         {
-            PrivateFontCollection bak = new PrivateFontCollection();
+            PrivateFontCollection pfc = new PrivateFontCollection();
             // 固定数组, 字体集合用完前不让 GC 移动它
             System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(buffer, System.Runtime.InteropServices.GCHandleType.Pinned);
             IntPtr ptrData =
             System.Runtime.InteropServices.Marshal.UnsafeAddrOfPinnedArrayElement(buffer, 0);
-            bak.AddMemoryFont(ptrData, buffer.Length);
-            Font tempFont = new Font(bak.Families[0], 10);
+            pfc.AddMemoryFont(ptrData, buffer.Length);
+            Font tempFont = new Font(pfc.Families[0], 10);
             string name = tempFont.FontFamily.Name;
             tempFont.Dispose();
-            bak.Dispose();
+            pfc.Dispose();
             handle.Free();
             return name;
         }

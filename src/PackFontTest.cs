@@ -15,20 +15,20 @@ namespace FontTool
 
         Font font;
         Font logoFont;
-        bool bpp;
+        bool antiAlias;
         bool allCache;
         char[] charList;
         uint[] bitbmp_list;
 
-        public PackFontTest(string str, bool bpp, Font font, Font logoFont = null, bool? allCache = null)
+        public PackFontTest(string str, bool antiAlias, Font font, Font logoFont = null, bool? allCache = null)
         {
             this.str = new string(str.Replace("\r", "").Replace("\n", "").Distinct().ToArray());
             this.font = font;
             this.logoFont = logoFont;
-            this.bpp = bpp;
+            this.antiAlias = antiAlias;
 
             fontDesc = new FontDesc();
-            fontDesc.bpp = Convert.ToByte(bpp ? 4 : 1);
+            fontDesc.bpp = Convert.ToByte(antiAlias ? 4 : 1);
 
             fontDesc.num = Convert.ToUInt32(this.str.Length);
 
@@ -73,7 +73,7 @@ namespace FontTool
             for (int i = 0; i < charList.Count(); i++)
             {
 
-                if (bpp)
+                if (antiAlias)
                     oneCharbuffer = GetCharBufferBpp(charList[i], ref charInfo);
                 else
                     oneCharbuffer = GetCharBufferNoneBpp(charList[i], ref charInfo);
