@@ -72,12 +72,12 @@ namespace FontTool
             cmb_encodType.Items.Add(EncodType.ASCII);
             cmb_encodType.Items.Add(EncodType.GB2312);
             cmb_encodType.Items.Add(EncodType.BIG5);
-            cmb_encodType.SelectedIndex = 1;
+            cmb_encodType.SelectedItem = EncodType.GB2312;
 
             // 编码范围
             cmb_CharType.Items.Add(CharRange.ALL_CHAR);
             cmb_CharType.Items.Add(CharRange.UESR_CHAR);
-            cmb_CharType.SelectedIndex = 0;
+            cmb_CharType.SelectedItem = CharRange.ALL_CHAR;
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace FontTool
             fontInfo.height = Convert.ToUInt16(nud_FontSize.Value);
             fontInfo.type = Convert.ToByte(cb_alias.Checked ? 1 : 0);
 
-            isAllChar = cmb_CharType.SelectedIndex == 0;
+            isAllChar = cmb_CharType.SelectedIndex == (int)CharRange.ALL_CHAR;
 
             bg_Generate.RunWorkerAsync();
 
